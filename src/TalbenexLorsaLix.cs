@@ -201,18 +201,18 @@ public class TalbenexLorsaLix
     private static List<Vector3> pointOriginalBestData = new List<Vector3>();
     private static Vector3 bestPoseRect = new Vector3();
     private static Vector2 bestWeightHeightRect = new Vector2();
-    private static Rect bestposehtArray;
-    private static Rect bestWeightHeighPosehtArray;
+    private static Rect bestPoseArray;
+    private static Rect bestPoseWeightHeightArray;
 
     private static Vector3[] pointPoseData;
     private static Vector3 pointRectData = new Vector3();
     private static Vector3 poseWeightHeightData = new Vector2();
     private static Vector3[] pointOriginalData;
     private static Rect zeePoseRectArray;
-    private static Rect poseWeightHeightLandmarksArray;
+    private static Rect poseWeightHeightArray;
     private static List<Vector3> pointRoiPoseData = new List<Vector3>();
 
-    private static Vector3[] TwoPersonData;
+    private static Vector3[] twoPersonData;
 
     private static List<Vector3> holisticPoseData = new List<Vector3>();
     private static List<Vector3> holisticLeftHandData = new List<Vector3>();
@@ -247,7 +247,7 @@ public class TalbenexLorsaLix
     private static Dictionary<int, Vector3[]> poseInfoData = new Dictionary<int, Vector3[]>();
     private static Dictionary<int, Vector3[]> poseOriginalInfoData = new Dictionary<int, Vector3[]>();
     private static Dictionary<int, Vector3> poseRectInfoData = new Dictionary<int, Vector3>();
-    private static Dictionary<int, Vector2> poseRectWeightHeightInfoInfoData = new Dictionary<int, Vector2>();
+    private static Dictionary<int, Vector2> poseRectWeightHeightInfoData = new Dictionary<int, Vector2>();
 
     private static Dictionary<int, Vector3[]> poseTwoPersonInfoData = new Dictionary<int, Vector3[]>();
     private static Dictionary<int, int> poseTwoPersonInfoIDData = new Dictionary<int, int>();
@@ -268,9 +268,9 @@ public class TalbenexLorsaLix
     /// <summary>
     /// Must be called first. Every other method dereferences androidJavaClass without a null check.
     /// </summary>
-    public static void InitAndroidJavaClass(AndroidJavaClass szAndriodName)
+    public static void InitAndroidJavaClass(AndroidJavaClass javaClass)
     {
-        androidJavaClass = szAndriodName;
+        androidJavaClass = javaClass;
     }
 
     public static void OpenCamera(string szCameraId)
@@ -990,8 +990,8 @@ public class TalbenexLorsaLix
             AndroidJavaObject poserect = javaObject.Get<AndroidJavaObject>("rect");
             if (poserect != null)
             {
-                bestposehtArray = Rect.fromRectJavaObject(poserect);
-                bestPoseRect = new Vector3(bestposehtArray.x, bestposehtArray.y, 0);
+                bestPoseArray = Rect.fromRectJavaObject(poserect);
+                bestPoseRect = new Vector3(bestPoseArray.x, bestPoseArray.y, 0);
                 poserect.Dispose();
             }
             else
@@ -1018,15 +1018,15 @@ public class TalbenexLorsaLix
         AndroidJavaObject javaObject = androidJavaClass.CallStatic<AndroidJavaObject>("getBestPoseTrackInfo");
         if (javaObject != null)
         {
-            AndroidJavaObject faceRect = javaObject.Get<AndroidJavaObject>("rect");
-            if (faceRect != null)
+            AndroidJavaObject poserect = javaObject.Get<AndroidJavaObject>("rect");
+            if (poserect != null)
             {
                 // The parsed rect is stored in holisticFaceWeightHeightArray, a field shared with
                 // nothing else read here. Only width and height are used.
-                holisticFaceWeightHeightArray = Rect.fromRectJavaObject(faceRect);
+                holisticFaceWeightHeightArray = Rect.fromRectJavaObject(poserect);
                 bestWeightHeightRect = new Vector2(holisticFaceWeightHeightArray.width,
                                                     holisticFaceWeightHeightArray.height);
-                faceRect.Dispose();
+                poserect.Dispose();
             }
             else
             {
@@ -1188,10 +1188,10 @@ public class TalbenexLorsaLix
         {
             for (int i = 0; i < posetrackInfos.Length; i++)
             {
-                AndroidJavaObject posertack = posetrackInfos[i].Get<AndroidJavaObject>("rect");
-                if (posertack != null)
+                AndroidJavaObject posetrackRect = posetrackInfos[i].Get<AndroidJavaObject>("rect");
+                if (posetrackRect != null)
                 {
-                    zeePoseRectArray = Rect.fromRectJavaObject(posertack);
+                    zeePoseRectArray = Rect.fromRectJavaObject(posetrackRect);
                     pointRectData = new Vector3(zeePoseRectArray.x, zeePoseRectArray.y, 0);
                     if (poseRectInfoData.ContainsKey(i))
                     {
@@ -1201,7 +1201,7 @@ public class TalbenexLorsaLix
                     {
                         poseRectInfoData.Add(i, pointRectData);
                     }
-                    posertack.Dispose();
+                    posetrackRect.Dispose();
 
                 }
                 else
@@ -1226,7 +1226,7 @@ public class TalbenexLorsaLix
     /// </summary>
     public static Dictionary<int, Vector2> GetPoseRectWeightHeightInfo()
     {
-        poseRectWeightHeightInfoInfoData.Clear();
+        poseRectWeightHeightInfoData.Clear();
         AndroidJavaObject[] posetrackInfos = androidJavaClass.CallStatic<AndroidJavaObject[]>("getPoseInfo");
 
         if (posetrackInfos != null && posetrackInfos.Length > 0)
@@ -1236,24 +1236,24 @@ public class TalbenexLorsaLix
                 AndroidJavaObject posetrackRect = posetrackInfos[i].Get<AndroidJavaObject>("rect");
                 if (posetrackRect != null)
                 {
-                    poseWeightHeightLandmarksArray = Rect.fromRectJavaObject(posetrackRect);
+                    poseWeightHeightArray = Rect.fromRectJavaObject(posetrackRect);
                     // The field is declared Vector3, so this Vector2 widens to (w, h, 0).
-                    poseWeightHeightData = new Vector2(poseWeightHeightLandmarksArray.width,
-                                                        poseWeightHeightLandmarksArray.height);
+                    poseWeightHeightData = new Vector2(poseWeightHeightArray.width,
+                                                        poseWeightHeightArray.height);
 
-                    if (poseRectWeightHeightInfoInfoData.ContainsKey(i))
+                    if (poseRectWeightHeightInfoData.ContainsKey(i))
                     {
-                        poseRectWeightHeightInfoInfoData[i] = poseWeightHeightData;
+                        poseRectWeightHeightInfoData[i] = poseWeightHeightData;
                     }
                     else
                     {
-                        poseRectWeightHeightInfoInfoData.Add(i, poseWeightHeightData);
+                        poseRectWeightHeightInfoData.Add(i, poseWeightHeightData);
                     }
                     posetrackRect.Dispose();
                 }
                 else
                 {
-                    poseRectWeightHeightInfoInfoData.Clear();
+                    poseRectWeightHeightInfoData.Clear();
                 }
             }
             for (int i = 0; i < posetrackInfos.Length; i++)
@@ -1263,9 +1263,9 @@ public class TalbenexLorsaLix
         }
         else
         {
-            poseRectWeightHeightInfoInfoData.Clear();
+            poseRectWeightHeightInfoData.Clear();
         }
-        return poseRectWeightHeightInfoInfoData;
+        return poseRectWeightHeightInfoData;
     }
 
     /// <summary>
@@ -1285,7 +1285,7 @@ public class TalbenexLorsaLix
                 if (landmarks != null)
                 {
                     // A new array is made for each person so the two entries never alias.
-                    TwoPersonData = new Vector3[landmarks.Length];
+                    twoPersonData = new Vector3[landmarks.Length];
                     float[] scores = twoPersonInfos[i].Get<float[]>("scores");
                     Point2f[] landmarkArray = new Point2f[landmarks.Length];
 
@@ -1297,21 +1297,21 @@ public class TalbenexLorsaLix
                     {
                         if (scores[jointIndex] > 0.5f)
                         {
-                            TwoPersonData[jointIndex] = new Vector3(landmarkArray[jointIndex].x,
+                            twoPersonData[jointIndex] = new Vector3(landmarkArray[jointIndex].x,
                                                                        landmarkArray[jointIndex].y, 0);
                         }
                         else
                         {
-                            TwoPersonData[jointIndex] = default_vec;
+                            twoPersonData[jointIndex] = default_vec;
                         }
                     }
                     if (poseTwoPersonInfoData.ContainsKey(i))
                     {
-                        poseTwoPersonInfoData[i] = TwoPersonData;
+                        poseTwoPersonInfoData[i] = twoPersonData;
                     }
                     else
                     {
-                        poseTwoPersonInfoData.Add(i, TwoPersonData);
+                        poseTwoPersonInfoData.Add(i, twoPersonData);
                     }
                     for (int jointIndex = 0; jointIndex < landmarkArray.Length; jointIndex++)
                     {
@@ -1358,14 +1358,14 @@ public class TalbenexLorsaLix
                 // aligned with GetTwoPersonTrackInfo.
                 if (landmarks != null)
                 {
-                    int Id = twoPersonInfos[i].Get<int>("trackId");
+                    int trackId = twoPersonInfos[i].Get<int>("trackId");
                     if (poseTwoPersonInfoIDData.ContainsKey(i))
                     {
-                        poseTwoPersonInfoIDData[i] = Id;
+                        poseTwoPersonInfoIDData[i] = trackId;
                     }
                     else
                     {
-                        poseTwoPersonInfoIDData.Add(i, Id);
+                        poseTwoPersonInfoIDData.Add(i, trackId);
                     }
 
                     // The landmarks were fetched only for the null check, but their Java
