@@ -1021,11 +1021,9 @@ public class TalbenexLorsaLix
             AndroidJavaObject poserect = javaObject.Get<AndroidJavaObject>("rect");
             if (poserect != null)
             {
-                // The parsed rect is stored in holisticFaceWeightHeightArray, a field shared with
-                // nothing else read here. Only width and height are used.
-                holisticFaceWeightHeightArray = Rect.fromRectJavaObject(poserect);
-                bestWeightHeightRect = new Vector2(holisticFaceWeightHeightArray.width,
-                                                    holisticFaceWeightHeightArray.height);
+                bestPoseWeightHeightArray = Rect.fromRectJavaObject(poserect);
+                bestWeightHeightRect = new Vector2(bestPoseWeightHeightArray.width,
+                                                    bestPoseWeightHeightArray.height);
                 poserect.Dispose();
             }
             else
@@ -1905,9 +1903,9 @@ public class TalbenexLorsaLix
                 AndroidJavaObject faceRect = faceInfo.Get<AndroidJavaObject>("rect");
                 if (faceRect != null)
                 {
-                    holisticFaceArray = Rect.fromRectJavaObject(faceRect);
-                    holisticFaceWeightHeightData = new Vector2(holisticFaceArray.width,
-                                                                holisticFaceArray.height);
+                    holisticFaceWeightHeightArray = Rect.fromRectJavaObject(faceRect);
+                    holisticFaceWeightHeightData = new Vector2(holisticFaceWeightHeightArray.width,
+                                                                holisticFaceWeightHeightArray.height);
                     faceRect.Dispose();
                 }
                 else
