@@ -206,7 +206,7 @@ public class TalbenexLorsaLix
 
     private static Vector3[] pointPoseData;
     private static Vector3 pointRectData = new Vector3();
-    private static Vector3 poseWeightHeightData = new Vector2();
+    private static Vector2 poseWeightHeightData = new Vector2();
     private static Vector3[] pointOriginalData;
     private static Rect zeePoseRectArray;
     private static Rect poseWeightHeightArray;
@@ -1235,7 +1235,6 @@ public class TalbenexLorsaLix
                 if (posetrackRect != null)
                 {
                     poseWeightHeightArray = Rect.fromRectJavaObject(posetrackRect);
-                    // The field is declared Vector3, so this Vector2 widens to (w, h, 0).
                     poseWeightHeightData = new Vector2(poseWeightHeightArray.width,
                                                         poseWeightHeightArray.height);
 
